@@ -1,0 +1,255 @@
+// Stand-in for the chart control of System.Windows.Forms.DataVisualization, written for this
+// project because Mono's version throws NotImplementedException as soon as a ChartArea or a
+// Series is added. It holds only the members the program calls.
+
+using System.Collections.ObjectModel;
+using System.Drawing.Printing;
+
+namespace System.Windows.Forms.DataVisualization.Charting
+{
+    /// <summary>Where a title is placed relative to the plot area.</summary>
+    public enum Docking
+    {
+        Top,
+        Right,
+        Bottom,
+        Left
+    }
+
+    /// <summary>The plot area of a chart, with its three axes.</summary>
+    public class ChartArea
+    {
+        public ChartArea()
+            : this("")
+        {
+        }
+
+        public ChartArea(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; set; }
+
+        public Axis AxisX { get; } = new Axis();
+
+        public Axis AxisY { get; } = new Axis();
+
+        public Axis AxisY2 { get; } = new Axis();
+    }
+
+    /// <summary>An axis; NaN for Minimum or Maximum means the scale comes from the data.</summary>
+    public class Axis
+    {
+        public double Minimum { get; set; } = double.NaN;
+
+        public double Maximum { get; set; } = double.NaN;
+
+        public string Title { get; set; } = "";
+
+        public Grid MinorGrid { get; } = new Grid();
+    }
+
+    /// <summary>Grid lines of an axis.</summary>
+    public class Grid
+    {
+        public bool Enabled { get; set; }
+    }
+
+    /// <summary>The legend listing the series.</summary>
+    public class Legend
+    {
+        public Legend()
+            : this("")
+        {
+        }
+
+        public Legend(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; set; }
+
+        public bool Enabled { get; set; } = true;
+    }
+
+    /// <summary>A text drawn above or below the plot area.</summary>
+    public class Title
+    {
+        public Title()
+            : this("")
+        {
+        }
+
+        public Title(string text)
+        {
+            Text = text;
+        }
+
+        public string Text { get; set; }
+
+        public Docking Docking { get; set; } = Docking.Top;
+    }
+
+    /// <summary>
+    /// A collection of chart elements that can also be looked up by name,
+    /// and that repaints its chart when it changes.
+    /// </summary>
+    public abstract class ChartElementCollection<T> : Collection<T>
+    {
+        internal ChartElementCollection(Chart owner)
+        {
+            Owner = owner;
+        }
+
+        internal Chart Owner { get; }
+
+        /// <summary>The first element with the given name, or null.</summary>
+        public T this[string name]
+        {
+            get
+            {
+                foreach (T item in this)
+                {
+                    if (GetName(item) == name)
+                    {
+                        return item;
+                    }
+                }
+                return default(T);
+            }
+        }
+
+        internal abstract string GetName(T item);
+
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            Owner.Invalidate();
+        }
+
+        protected override void SetItem(int index, T item)
+        {
+            base.SetItem(index, item);
+            Owner.Invalidate();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            Owner.Invalidate();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Owner.Invalidate();
+        }
+    }
+
+    public class ChartAreaCollection : ChartElementCollection<ChartArea>
+    {
+        internal ChartAreaCollection(Chart owner)
+            : base(owner)
+        {
+        }
+
+        internal override string GetName(ChartArea item)
+        {
+            return item.Name;
+        }
+    }
+
+    public class LegendCollection : ChartElementCollection<Legend>
+    {
+        internal LegendCollection(Chart owner)
+            : base(owner)
+        {
+        }
+
+        internal override string GetName(Legend item)
+        {
+            return item.Name;
+        }
+    }
+
+    /// <summary>Titles; the string indexer matches on Text, as a Title has no Name here.</summary>
+    public class TitleCollection : ChartElementCollection<Title>
+    {
+        internal TitleCollection(Chart owner)
+            : base(owner)
+        {
+        }
+
+        internal override string GetName(Title item)
+        {
+            return item.Text;
+        }
+    }
+
+    public class SeriesCollection : ChartElementCollection<Series>
+    {
+        internal SeriesCollection(Chart owner)
+            : base(owner)
+        {
+        }
+
+        internal override string GetName(Series item)
+        {
+            return item.Name;
+        }
+
+        protected override void InsertItem(int index, Series item)
+        {
+            item.Chart = Owner;
+            base.InsertItem(index, item);
+        }
+
+        protected override void SetItem(int index, Series item)
+        {
+            item.Chart = Owner;
+            base.SetItem(index, item);
+        }
+    }
+
+    /// <summary>Prints the chart through a PrintDocument.</summary>
+    public class PrintingManager
+    {
+        private readonly Chart chart;
+        private PrintDocument printDocument;
+
+        internal PrintingManager(Chart chart)
+        {
+            this.chart = chart;
+        }
+
+        /// <summary>The document that prints the chart; created on first use.</summary>
+        public PrintDocument PrintDocument
+        {
+            get
+            {
+                if (printDocument == null)
+                {
+                    printDocument = new PrintDocument();
+                    printDocument.PrintPage += OnPrintPage;
+                }
+                return printDocument;
+            }
+            set
+            {
+                printDocument = value;
+                if (printDocument != null)
+                {
+                    printDocument.PrintPage += OnPrintPage;
+                }
+            }
+        }
+
+        private void OnPrintPage(object sender, PrintPageEventArgs e)
+        {
+            chart.Paint(e.Graphics, e.MarginBounds);
+            e.HasMorePages = false;
+        }
+    }
+}
