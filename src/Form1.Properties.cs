@@ -395,6 +395,7 @@ namespace EVSABEX
                     ListOfColumns.ColumnList[i].Name = reader.ReadString();
                     // Indexed assignment replaces an existing item, so each of these combo boxes
                     // must already hold at least i + 1 items.
+                    comboBox1.Items[i] = ListOfColumns.ColumnList[i].Name;
                     comboBox5.Items[i] = ListOfColumns.ColumnList[i].Name;
                     comboBox6.Items[i] = ListOfColumns.ColumnList[i].Name;
                     comboBox7.Items[i] = ListOfColumns.ColumnList[i].Name;
