@@ -233,10 +233,9 @@ namespace EVSABEX
                                 {
                                     //Add column dependent color to series
                                     int LastItem = myChart.Series[j].Points.Count() - 1;
-                                    // The colour index passed here is the point's position in the
-                                    // series, not the loop row n, so skipped rows shift which row
-                                    // of the colour column is looked up.
-                                    Color MyPointColor = GetColumnDependentColor(SeriesPlotColumnForColor[j], LastItem, MinValue[j], MaxValue[j]);
+                                    // The colour comes from the colour column at the point's own
+                                    // row n, so skipped rows do not shift it.
+                                    Color MyPointColor = GetColumnDependentColor(SeriesPlotColumnForColor[j], n, MinValue[j], MaxValue[j]);
                                     myChart.Series[j].Points[LastItem].Color = MyPointColor;
                                     myChart.Series[j].Points[LastItem].MarkerColor = MyPointColor;
                                 }
@@ -262,7 +261,7 @@ namespace EVSABEX
                                     {
                                         //Add column dependent color to series
                                         int LastItem = myChart.Series[j].Points.Count - 1;
-                                        Color MyPointColor = GetColumnDependentColor(SeriesPlotColumnForColor[j], LastItem, MinValue[j], MaxValue[j]);
+                                        Color MyPointColor = GetColumnDependentColor(SeriesPlotColumnForColor[j], n, MinValue[j], MaxValue[j]);
                                         myChart.Series[j].Points[LastItem].Color = MyPointColor;
                                         myChart.Series[j].Points[LastItem].MarkerColor = MyPointColor;
                                     }

@@ -136,6 +136,7 @@ namespace EVSABEX
              ValidEntries = 0;
              // TotalSum is reset here even though the DateTime path never adds to it.
              TotalSum = 0f;
+             TotalStepSum = 0f;
             bool TransferWarning = true;
             int NoErrors = 0;
             bool PerformOutput = true;
@@ -156,8 +157,7 @@ namespace EVSABEX
                     {
                         // TotalStepSum is filled only here, in seconds.
                         // DetermineDateTimeColumnStatistics relies on this sum and does not
-                        // rebuild it. It is never reset in this method, so running it twice adds
-                        // onto the earlier total.
+                        // rebuild it.
                         TotalStepSum += StepperDouble;
 
                     }
@@ -181,7 +181,7 @@ namespace EVSABEX
                         }
                         if (PerformOutput)
                         {
-                            Form1._Form1.AddToRTB("  Error Row " + GUI(r) +", Column " + ColumnId + ": String (" + Values[r, ColumnId] + ") can not be converted to DateTime.\n");
+                            Form1._Form1.AddToRTB("  Error Row " + GUI(r) +", Column " + GUI(ColumnId) + ": String (" + Values[r, ColumnId] + ") can not be converted to DateTime.\n");
                             // As with numbers, output stops only after the 101st error line.
                             // NoErrors keeps counting, so the final summary stays exact.
                             if(NoErrors > 100)
