@@ -295,9 +295,9 @@ namespace EVSABEX
             // label8
             // 
             this.label8.AutoEllipsis = true;
-            this.label8.Location = new System.Drawing.Point(105, 49);
+            this.label8.Location = new System.Drawing.Point(105, 47);
             this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(145, 13);
+            this.label8.Size = new System.Drawing.Size(145, 17);
             this.label8.TabIndex = 3;
             this.label8.Text = "No log files";
             // 
@@ -314,9 +314,9 @@ namespace EVSABEX
             // label7
             // 
             this.label7.AutoEllipsis = true;
-            this.label7.Location = new System.Drawing.Point(105, 75);
+            this.label7.Location = new System.Drawing.Point(105, 73);
             this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(145, 13);
+            this.label7.Size = new System.Drawing.Size(145, 17);
             this.label7.TabIndex = 5;
             this.label7.Text = "";
             this.label7.TextChanged += new System.EventHandler(this.label7_TextChanged);
@@ -334,9 +334,9 @@ namespace EVSABEX
             // label10
             // 
             this.label10.AutoEllipsis = true;
-            this.label10.Location = new System.Drawing.Point(105, 101);
+            this.label10.Location = new System.Drawing.Point(105, 99);
             this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(145, 13);
+            this.label10.Size = new System.Drawing.Size(145, 17);
             this.label10.TabIndex = 7;
             this.label10.Text = "";
             this.label10.TextChanged += new System.EventHandler(this.label10_TextChanged);
@@ -354,9 +354,9 @@ namespace EVSABEX
             // label14
             // 
             this.label14.AutoEllipsis = true;
-            this.label14.Location = new System.Drawing.Point(105, 127);
+            this.label14.Location = new System.Drawing.Point(105, 125);
             this.label14.Name = "label14";
-            this.label14.Size = new System.Drawing.Size(145, 13);
+            this.label14.Size = new System.Drawing.Size(145, 17);
             this.label14.TabIndex = 9;
             this.label14.Text = "";
             this.label14.TextChanged += new System.EventHandler(this.label14_TextChanged);
@@ -374,9 +374,9 @@ namespace EVSABEX
             // label25
             // 
             this.label25.AutoEllipsis = true;
-            this.label25.Location = new System.Drawing.Point(105, 153);
+            this.label25.Location = new System.Drawing.Point(105, 151);
             this.label25.Name = "label25";
-            this.label25.Size = new System.Drawing.Size(145, 13);
+            this.label25.Size = new System.Drawing.Size(145, 17);
             this.label25.TabIndex = 11;
             this.label25.Text = "";
             this.label25.TextChanged += new System.EventHandler(this.label25_TextChanged);
@@ -414,9 +414,9 @@ namespace EVSABEX
             // label26
             // 
             this.label26.AutoEllipsis = true;
-            this.label26.Location = new System.Drawing.Point(354, 49);
+            this.label26.Location = new System.Drawing.Point(354, 47);
             this.label26.Name = "label26";
-            this.label26.Size = new System.Drawing.Size(145, 13);
+            this.label26.Size = new System.Drawing.Size(145, 17);
             this.label26.TabIndex = 15;
             this.label26.Text = "";
             // 
@@ -433,9 +433,9 @@ namespace EVSABEX
             // label27
             // 
             this.label27.AutoEllipsis = true;
-            this.label27.Location = new System.Drawing.Point(354, 75);
+            this.label27.Location = new System.Drawing.Point(354, 73);
             this.label27.Name = "label27";
-            this.label27.Size = new System.Drawing.Size(145, 13);
+            this.label27.Size = new System.Drawing.Size(145, 17);
             this.label27.TabIndex = 17;
             this.label27.Text = "";
             // 

@@ -25,20 +25,20 @@ namespace System.Windows.Forms.DataVisualization.Charting
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint
                 | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
             BackColor = Color.White;
-            ChartAreas = new ChartAreaCollection(this);
+            ChartAreas = new ChartElementCollection<ChartArea>(this);
             Series = new SeriesCollection(this);
-            Legends = new LegendCollection(this);
-            Titles = new TitleCollection(this);
+            Legends = new ChartElementCollection<Legend>(this);
+            Titles = new ChartElementCollection<Title>(this);
             Printing = new PrintingManager(this);
         }
 
-        public ChartAreaCollection ChartAreas { get; }
+        public ChartElementCollection<ChartArea> ChartAreas { get; }
 
         public SeriesCollection Series { get; }
 
-        public LegendCollection Legends { get; }
+        public ChartElementCollection<Legend> Legends { get; }
 
-        public TitleCollection Titles { get; }
+        public ChartElementCollection<Title> Titles { get; }
 
         public PrintingManager Printing { get; }
 
@@ -279,7 +279,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         private Color SeriesColor(Series series)
         {
-            return series.Color.IsEmpty ? Palette[Series.IndexOf(series) % Palette.Length] : series.Color;
+            return Palette[Series.IndexOf(series) % Palette.Length];
         }
     }
 }

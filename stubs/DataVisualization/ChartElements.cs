@@ -92,11 +92,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Docking Docking { get; set; } = Docking.Top;
     }
 
-    /// <summary>
-    /// A collection of chart elements that can also be looked up by name,
-    /// and that repaints its chart when it changes.
-    /// </summary>
-    public abstract class ChartElementCollection<T> : Collection<T>
+    /// <summary>A collection of chart elements that repaints its chart when it changes.</summary>
+    public class ChartElementCollection<T> : Collection<T>
     {
         internal ChartElementCollection(Chart owner)
         {
@@ -104,24 +101,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         internal Chart Owner { get; }
-
-        /// <summary>The first element with the given name, or null.</summary>
-        public T this[string name]
-        {
-            get
-            {
-                foreach (T item in this)
-                {
-                    if (GetName(item) == name)
-                    {
-                        return item;
-                    }
-                }
-                return default(T);
-            }
-        }
-
-        internal abstract string GetName(T item);
 
         protected override void InsertItem(int index, T item)
         {
@@ -148,56 +127,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    public class ChartAreaCollection : ChartElementCollection<ChartArea>
-    {
-        internal ChartAreaCollection(Chart owner)
-            : base(owner)
-        {
-        }
-
-        internal override string GetName(ChartArea item)
-        {
-            return item.Name;
-        }
-    }
-
-    public class LegendCollection : ChartElementCollection<Legend>
-    {
-        internal LegendCollection(Chart owner)
-            : base(owner)
-        {
-        }
-
-        internal override string GetName(Legend item)
-        {
-            return item.Name;
-        }
-    }
-
-    /// <summary>Titles; the string indexer matches on Text, as a Title has no Name here.</summary>
-    public class TitleCollection : ChartElementCollection<Title>
-    {
-        internal TitleCollection(Chart owner)
-            : base(owner)
-        {
-        }
-
-        internal override string GetName(Title item)
-        {
-            return item.Text;
-        }
-    }
-
     public class SeriesCollection : ChartElementCollection<Series>
     {
         internal SeriesCollection(Chart owner)
             : base(owner)
         {
-        }
-
-        internal override string GetName(Series item)
-        {
-            return item.Name;
         }
 
         protected override void InsertItem(int index, Series item)

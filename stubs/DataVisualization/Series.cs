@@ -63,9 +63,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         public string LegendText { get; set; } = "";
 
-        /// <summary>Color.Empty means a colour from the palette by the series index.</summary>
-        public Color Color { get; set; } = Color.Empty;
-
         /// <summary>The chart this series was added to, or null.</summary>
         internal Chart Chart { get; set; }
 
