@@ -1084,6 +1084,7 @@ namespace EVSABEX
             // 
             // toolStripProgressBar1
             // 
+            this.toolStripProgressBar1.Maximum = 101;
             this.toolStripProgressBar1.Name = "toolStripProgressBar1";
             this.toolStripProgressBar1.Size = new System.Drawing.Size(300, 16);
             this.toolStripProgressBar1.Visible = false;

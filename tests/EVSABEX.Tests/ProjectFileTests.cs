@@ -70,7 +70,7 @@ namespace EVSABEX.Tests
 
             TestSupport.Click(form, "saveScriptfileMenuItem_Click");
             Assert.False(form.isModified);
-            TestSupport.Click(form, "newMenuItem_Click");
+            form = TestSupport.NewForm();
             Assert.NotEqual(saved, Dump());
             Project.ScriptFilename = Path.Combine(folder, "trial.evsabex");
             TestSupport.Call(form, "ReadEVSABEXFile", form, EventArgs.Empty);
