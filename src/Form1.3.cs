@@ -95,7 +95,7 @@ namespace EVSABEX
                         AddAColumn(index, "");
 
                     ListOfColumns.ColumnList[index].Name = reader.ReadString();
-                    // The same index is written into all five combo boxes. Their item lists must
+                    // The same index is written into all six combo boxes. Their item lists must
                     // hold at least noOfColumns entries at this point.
                     comboBox1.Items[index] = ListOfColumns.ColumnList[index].Name;
                     comboBox5.Items[index] = ListOfColumns.ColumnList[index].Name;

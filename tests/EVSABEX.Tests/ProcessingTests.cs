@@ -30,7 +30,7 @@ namespace EVSABEX.Tests
         {
             Form1 form = TestSupport.NewForm();
             string folder = TestSupport.NewFolder();
-            File.WriteAllLines(Path.Combine(folder, "a.log"), new[] { "Depth,Time", "10,01/01/2024 10:00:00", "12,01/01/2024 10:00:10", "bad,01/01/2024 10:00:20" });
+            File.WriteAllLines(Path.Combine(folder, "a.log"), new[] { "Depth,Time", "10,01/01/2024 10:00:00", "12,01/01/2024 10:00:10", "bad,xx" });
             File.WriteAllLines(Path.Combine(folder, "b.log"), new[] { "Depth,Time", "16,01/01/2024 10:00:30", "20,01/01/2024 10:00:40" });
             TestSupport.SetLogfiles(Path.Combine(folder, "a.log"), Path.Combine(folder, "b.log"));
             Project.SkipLines = 1;
@@ -52,8 +52,9 @@ namespace EVSABEX.Tests
 
             Assert.True(form.isDataProcessed);
             Assert.Contains("Done (1 error(s) and 4 valid entries)", Output(form));
+            Assert.Contains("Error Row 3, Column 2: String (xx) can not be converted to DateTime.", Output(form));
             Assert.Equal(new[] { "10.000", "20.000", "14.500", "3.841", "2.000", "4.000", "3.333", "0.943" }, StatisticsRow(form, "Depth"));
-            Assert.Equal(new[] { "N.A", "N.A", "N.A", "N.A", "10.000", "10.000", "10.000", "0.000" }, StatisticsRow(form, "Time"));
+            Assert.Equal(new[] { "N.A", "N.A", "N.A", "N.A", "10.000", "20.000", "13.333", "4.714" }, StatisticsRow(form, "Time"));
             Chart chart = (Chart)TestSupport.Call(form, "GetChartObjectReference", 0);
             double start = new DateTime(2024, 1, 1, 10, 0, 0).ToOADate();
             double second = 1.0 / 86400;
