@@ -175,14 +175,15 @@ namespace EVSABEX
 
         /// <summary>
         /// The lines of a contour or labels file split on commas into Count fields, the last taking
-        /// the rest of the line; lines whose first two fields are not numbers are passed over.
+        /// the rest of the line; lines whose first two fields are not numbers are passed over. The
+        /// second field takes no thousands separators, so a contour line "5,6,7" is passed over.
         /// </summary>
         private static string[][] ReadFields(string Filename, int Count)
         {
             double Value;
             return File.ReadLines(Filename)
                 .Select(line => line.Split(new[] { ',' }, Count))
-                .Where(f => f.Length == Count && double.TryParse(f[0], out Value) && double.TryParse(f[1], out Value))
+                .Where(f => f.Length == Count && double.TryParse(f[0], out Value) && double.TryParse(f[1], System.Globalization.NumberStyles.Float, null, out Value))
                 .ToArray();
         }
     }
