@@ -381,12 +381,11 @@ namespace EVSABEX
                 //We have a valid eintry
                 if(ColumnData[r] != double.MinValue)
                 {
-                    if (!FirstRun)
                     {
                         // Values that pass the sentinel check are doubles, because the numeric
                         // transfer stores only doubles.
                         double ValueOfIntrest = (double)ColumnData[r];
-                        if (FlagIdenticalValues && ValueOfIntrest == PreviousValue)
+                        if (!FirstRun && FlagIdenticalValues && ValueOfIntrest == PreviousValue)
                         {
                             if (OutWarningsAllowed) { Form1._Form1.AddToRTB("\n"); }
                             OutWarningsAllowed = false;
@@ -407,14 +406,14 @@ namespace EVSABEX
                             if (!WarningSurpressed) { Form1._Form1.AddToRTB("  Value in Line " + GUI(r) + " is <= maximum flag.\n"); }
                             NoFlaggings++;
                         }
-                        if (LimitFlagStepMinimum && ((double)ColumnData[r]-PreviousValue) >= LimitFlagStepMinimumValue)
+                        if (!FirstRun && LimitFlagStepMinimum && ((double)ColumnData[r]-PreviousValue) >= LimitFlagStepMinimumValue)
                         {
                             if (OutWarningsAllowed) { Form1._Form1.AddToRTB("\n"); }
                             OutWarningsAllowed = false;
                             if (!WarningSurpressed) { Form1._Form1.AddToRTB("  Value in Line " + GUI(r) + " is >= minimum step flag.\n"); }
                             NoFlaggings++;
                         }
-                        if (LimitFlagStepMaximum && ((double)ColumnData[r] - PreviousValue) <= LimitFlagStepMaximumValue)
+                        if (!FirstRun && LimitFlagStepMaximum && ((double)ColumnData[r] - PreviousValue) <= LimitFlagStepMaximumValue)
                         {
                             if (OutWarningsAllowed) { Form1._Form1.AddToRTB("\n"); }
                             OutWarningsAllowed = false;

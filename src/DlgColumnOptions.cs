@@ -58,7 +58,7 @@ namespace EVSABEX
         }
 
         /// <summary>
-        /// Values below this are flagged; empty means no limit.
+        /// Values at or above this are flagged; empty means no limit.
         /// </summary>
         public string FlagMinimum
         {
@@ -67,7 +67,7 @@ namespace EVSABEX
         }
 
         /// <summary>
-        /// Values above this are flagged; empty means no limit.
+        /// Values at or below this are flagged; empty means no limit.
         /// </summary>
         public string FlagMaximum
         {
@@ -76,7 +76,7 @@ namespace EVSABEX
         }
 
         /// <summary>
-        /// Steps between consecutive values below this are flagged; empty means no limit.
+        /// Steps between consecutive values at or above this are flagged; empty means no limit.
         /// </summary>
         public string FlagStepMinimum
         {
@@ -85,7 +85,7 @@ namespace EVSABEX
         }
 
         /// <summary>
-        /// Steps between consecutive values above this are flagged; empty means no limit.
+        /// Steps between consecutive values at or below this are flagged; empty means no limit.
         /// </summary>
         public string FlagStepMaximum
         {
