@@ -116,6 +116,48 @@ namespace EVSABEX.Tests
             Assert.StartsWith("50.0000, 0.0000, 4.0000, 15.0000, -11.0000", data[1]);
         }
 
+        [Fact]
+        public void ContourDrawsOnlyLinesOfTwoNumbersAndLabelsKeepTheirCommas()
+        {
+            Form1 form = TestSupport.NewForm();
+            string folder = TestSupport.NewFolder();
+            File.WriteAllLines(Path.Combine(folder, "a.log"), new[] { "1", "2" });
+            File.WriteAllLines(Path.Combine(folder, "contour.csv"), new[] { "1,2", "5,6,7", "x,3" });
+            File.WriteAllLines(Path.Combine(folder, "labels.csv"), new[] { "10,20,Beta, with comma" });
+            TestSupport.SetLogfiles(Path.Combine(folder, "a.log"));
+            Project.ContourFilename1 = Path.Combine(folder, "contour.csv");
+            Project.LabelsFilename = Path.Combine(folder, "labels.csv");
+            TestSupport.AddColumn(form, "Value", 0);
+            TestSupport.Click(form, "addChartButton_Click");
+            ListOfCharts.ChartList[0].SeriesColumnNo[0] = 0;
+            ListOfCharts.ChartList[0].ShowContour = 1;
+            ListOfCharts.ChartList[0].ShowLabelsFile = true;
+
+            TestSupport.Click(form, "processButton_Click");
+
+            Chart chart = (Chart)TestSupport.Call(form, "GetChartObjectReference", 0);
+            Assert.Equal(new[] { "1,2" }, chart.Series[4].Points.Select(p => p.XValue + "," + p.YValues[0]));
+            Assert.Equal("Beta, with comma", chart.Series[9].Points.Single().Label);
+        }
+
+        [Fact]
+        public void FirstValidRowIsCheckedAgainstValueFlagsButNotStepFlags()
+        {
+            Form1 form = TestSupport.NewForm();
+            string log = Path.Combine(TestSupport.NewFolder(), "a.log");
+            File.WriteAllLines(log, new[] { "x", "30", "20", "21" });
+            TestSupport.SetLogfiles(log);
+            DataColumn column = TestSupport.AddColumn(form, "Temp", 0);
+            column.FlagMinimum = "25";
+            column.FlagStepMinimum = "5";
+
+            TestSupport.Click(form, "processButton_Click");
+
+            Assert.Contains("Value in Line 2 is >= minimum flag.", Output(form));
+            Assert.DoesNotContain("Line 3 is >= minimum flag", Output(form));
+            Assert.DoesNotContain("minimum step flag", Output(form));
+        }
+
         private class Tolerance : System.Collections.Generic.IEqualityComparer<double>
         {
             public bool Equals(double a, double b) { return Math.Abs(a - b) < 1e-9; }
