@@ -3,6 +3,7 @@
 // Series is added. It holds only the members the program calls.
 
 using System.Collections.ObjectModel;
+using System.Drawing;
 using System.Drawing.Printing;
 
 namespace System.Windows.Forms.DataVisualization.Charting
@@ -180,9 +181,20 @@ namespace System.Windows.Forms.DataVisualization.Charting
             }
         }
 
+        /// <summary>
+        /// Paints the chart into a bitmap the size of the margin bounds and draws that on the page:
+        /// painted straight onto Mono's printer graphics, the titles are lost.
+        /// </summary>
         private void OnPrintPage(object sender, PrintPageEventArgs e)
         {
-            chart.Paint(e.Graphics, e.MarginBounds);
+            using (Bitmap bitmap = new Bitmap(e.MarginBounds.Width, e.MarginBounds.Height))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    chart.Paint(g, new Rectangle(Point.Empty, bitmap.Size));
+                }
+                e.Graphics.DrawImage(bitmap, e.MarginBounds);
+            }
             e.HasMorePages = false;
         }
     }
