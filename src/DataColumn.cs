@@ -242,15 +242,15 @@ namespace EVSABEX
                 return;
             }
             // Both strings must be empty to leave early. If only one is empty, its TryParse fails
-            // and the value becomes 0, so an empty multiplier scales every value to the offset.
+            // and it takes its identity value: offset 0, multiplier 1.
             if (Offset.Equals("")&&Multiplication.Equals(""))
             {
                 //Nothing to apply
                 return;
             }
-            // A failed parse is ignored here, and the out value is then 0.
+            // A failed parse leaves the offset at 0 and sets the multiplier to 1.
             double OffsetValue; if (!double.TryParse(Offset, out OffsetValue)) { }
-            double MultiplierValue; if (!double.TryParse(Multiplication, out MultiplierValue)) { }
+            double MultiplierValue; if (!double.TryParse(Multiplication, out MultiplierValue)) { MultiplierValue = 1; }
             // Identity settings, offset 0 and multiplier 1, skip the pass so no message is logged.
             if (OffsetValue==0 && MultiplierValue==1)
             {

@@ -158,6 +158,22 @@ namespace EVSABEX.Tests
             Assert.DoesNotContain("minimum step flag", Output(form));
         }
 
+        [Fact]
+        public void AnOffsetWithAnEmptyMultiplicationOnlyShiftsTheValues()
+        {
+            Form1 form = TestSupport.NewForm();
+            string log = Path.Combine(TestSupport.NewFolder(), "a.log");
+            File.WriteAllLines(log, new[] { "1", "x", "3" });
+            TestSupport.SetLogfiles(log);
+            DataColumn column = TestSupport.AddColumn(form, "Depth", 0);
+            column.Multiplication = "";
+            column.Offset = "10";
+
+            TestSupport.Click(form, "processButton_Click");
+
+            Assert.Equal(new object[] { 11.0, double.MinValue, 13.0 }, column.ColumnData);
+        }
+
         private class Tolerance : System.Collections.Generic.IEqualityComparer<double>
         {
             public bool Equals(double a, double b) { return Math.Abs(a - b) < 1e-9; }
