@@ -666,11 +666,11 @@ namespace EVSABEX
         /// <summary>
         /// Tab 0 holds the settings and each later tab shows one chart. So tab n matches chart
         /// index n - 1: for example, double-clicking tab 3 selects chart index 2 and returns to the
-        /// settings tab. The count check skips this until charts exist.
+        /// settings tab. The checks skip this until charts exist, and on the settings tab itself.
         /// </summary>
         private void tabControl1_DoubleClick(object sender, EventArgs e)
         {
-            if (ListOfCharts.ChartList.Count() >= 1) // Data has been processed.
+            if (ListOfCharts.ChartList.Count() >= 1 && tabControl1.SelectedIndex >= 1) // Data has been processed.
             {
                 comboBox2.SelectedIndex = tabControl1.SelectedIndex - 1;
                 tabControl1.SelectTab(0);

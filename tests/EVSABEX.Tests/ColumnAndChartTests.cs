@@ -46,6 +46,26 @@ namespace EVSABEX.Tests
         }
 
         [Fact]
+        public void DoubleClickOnAChartTabSelectsItsChartAndOnTheSettingsTabKeepsTheSelection()
+        {
+            Form1 form = TestSupport.NewForm();
+            TestSupport.AddColumn(form, "A", 0);
+            TestSupport.Click(form, "addChartButton_Click");
+            TestSupport.Click(form, "addChartButton_Click");
+            TestSupport.Control<ComboBox>(form, "comboBox2").SelectedIndex = 0;
+            TabControl tabs = TestSupport.Control<TabControl>(form, "tabControl1");
+
+            tabs.SelectedIndex = 2;
+            TestSupport.Click(form, "tabControl1_DoubleClick");
+            Assert.Equal(0, tabs.SelectedIndex);
+            Assert.Equal(1, TestSupport.Control<ComboBox>(form, "comboBox2").SelectedIndex);
+
+            TestSupport.Click(form, "tabControl1_DoubleClick");
+            TestSupport.Control<ComboBox>(form, "comboBox6").SelectedIndex = 0;
+            Assert.Equal(0, ListOfCharts.ChartList[1].SeriesColumnNo[0]);
+        }
+
+        [Fact]
         public void NewProjectLeavesOnlyTheFourResultColumnsAndNoCharts()
         {
             Form1 form = TestSupport.NewForm();
