@@ -363,10 +363,9 @@ namespace EVSABEX
                         double SumOfPastVals = 0;
                         int k = 0;
                         int kk = 0;
-                        // The search stops once j + kk + NumberToAverage would pass num_rows, so a
-                        // window that runs out of rows before collecting enough points is never
-                        // plotted.
-                        while (k <= NumberToAverage - 1 && j + kk + NumberToAverage <= Logfile.num_rows)
+                        // The search stops after the last row, so a window that runs out of rows
+                        // before collecting enough points is never plotted.
+                        while (k <= NumberToAverage - 1 && j + kk < Logfile.num_rows)
                         {
                             if (Form1._Form1.IsPointOk(XaxisColumnNo, ColumnNo, j + kk) == true)
                             {
