@@ -21,7 +21,7 @@ namespace EVSABEX
         /// </summary>
         void ReadEVSABEXFileUpToVersion31(object sender, EventArgs e)
         {
-            FileStream inputStream = new FileStream(Project.ScriptFilename, FileMode.Open); ;
+            using FileStream inputStream = new FileStream(Project.ScriptFilename, FileMode.Open); ;
             BinaryReader reader = new BinaryReader(inputStream);
             double version = 0;
             int subVersion = 0;
@@ -388,8 +388,7 @@ namespace EVSABEX
             toolStripProgressBar1.Value = 101;
             toolStripProgressBar1.Value = Form1.MaxColumns;
             toolStripProgressBar1.Visible = false;
-            // The stream and reader are closed only on a successful load. An exception during
-            // reading leaves them open.
+            // An exception during reading still closes the stream, through its using declaration.
             inputStream.Close();
             reader.Close();
 

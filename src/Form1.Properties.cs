@@ -230,7 +230,7 @@ namespace EVSABEX
         private void ReadEVSABEXFile(object sender, EventArgs e)
         {
             //Check that it the beginning of a file is the program ID string and program version number
-            FileStream input = new FileStream(Project.ScriptFilename, FileMode.Open);
+            using FileStream input = new FileStream(Project.ScriptFilename, FileMode.Open);
             BinaryReader reader = new BinaryReader(input);
             double FileVersion = 0;
             string ProgramID = "";
@@ -293,7 +293,7 @@ namespace EVSABEX
         /// </summary>
         private void ReadEVSABEXFileFromVersion32(object sender, EventArgs e)
         {
-            FileStream input = new FileStream(Project.ScriptFilename, FileMode.Open);
+            using FileStream input = new FileStream(Project.ScriptFilename, FileMode.Open);
             BinaryReader reader = new BinaryReader(input);
 
             int i;
