@@ -584,7 +584,7 @@ namespace EVSABEX
         /// </summary>
         private void columnOptionsButton_Click(object sender, EventArgs e)
         {
-            DlgColumnOptions frmColumnOptions = new DlgColumnOptions();
+            using DlgColumnOptions frmColumnOptions = new DlgColumnOptions();
             int index = comboBox1.SelectedIndex;
 
             // The dialog is created before this check, but it is not shown when no column is

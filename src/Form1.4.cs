@@ -772,6 +772,7 @@ namespace EVSABEX
                     this.isDataProcessed = false;
                 }
             }
+            MyOpenFileDialog.Dispose();
         }
 
         private void OpenContourFile3uton_Click(object sender, EventArgs e)

@@ -889,7 +889,9 @@ namespace EVSABEX
             {
                 if (fileName == Application.StartupPath + frmEVSABEX.ConstBackGroudFolder + "(无)")
                 {
+                    Image OldImage = this.ucDataFileLoader1.CurrntPanel.BackgroundImage;
                     this.ucDataFileLoader1.CurrntPanel.BackgroundImage = null;
+                    if (OldImage != null) OldImage.Dispose();
                     return;
                 }
             }
@@ -897,7 +899,9 @@ namespace EVSABEX
 
             try
             {
+                Image OldImage = this.ucDataFileLoader1.CurrntPanel.BackgroundImage;
                 this.ucDataFileLoader1.CurrntPanel.BackgroundImage = Image.FromFile(fileName);
+                if (OldImage != null) OldImage.Dispose();
                 foreach (Control lb in this.ucDataFileLoader1.CurrntPanel.Controls)
                 {
                     if (lb != null)
